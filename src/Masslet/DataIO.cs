@@ -1,0 +1,12 @@
+namespace Masslets.ImageProcess
+{
+    public interface DataOutput
+    {
+        void AddSubscriber(MassletDataReadyEventHandler subs, bool bAdd);
+    }
+
+    interface DataInput
+    {
+        MassletDataReadyEventHandler GetSubscriber();
+    }
+}
