@@ -5,7 +5,7 @@ namespace Masslets.ImageProcess
         void AddSubscriber(MassletDataReadyEventHandler subs, bool bAdd);
     }
 
-    interface DataInput
+    public interface DataInput
     {
         MassletDataReadyEventHandler GetSubscriber();
     }
