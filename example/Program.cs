@@ -34,7 +34,7 @@ class Program
                     {
                         input(null, new MassletEventArgs(File.ReadAllBytes(file)));
                     }
-                    catch (ArgumentException ex)
+                    catch (Exception ex)
                     {
                         Console.WriteLine(file + ": " + ex.Message);
                     }
