@@ -57,11 +57,8 @@ namespace Masslets.ImageProcess
 
         public void DataReceiveCallBack(Object sender, MassletEventArgs e)
         {
-            Image tmpIm;
-            tmpIm = Converters.byteArrayToImage(e.mData);
-
             //更新界面
-            m_picBox.Invoke(new UpdatePicBoxCallback(this.ShowImage), tmpIm);
+            m_picBox.Invoke(new UpdatePicBoxCallback(this.ShowImage), Converters.byteArrayToImage(e.mData));
 
             if (DataReceiveHandle != null)
             {
